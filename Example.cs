@@ -1,5 +1,4 @@
 #:project src/AM.csproj
-// The game's part: two scenes on the stand-in ad server, three slots loaded, then what each holds.
 CAScene interstitial = new CAScene(), rewarded = new CAScene();
 AdServer.Scenes[101] = interstitial;
 AdServer.Scenes[202] = rewarded;

@@ -21,14 +21,14 @@ public enum RequestState
 }
 
 /// <summary>
-/// The scene setup that the ad server answers with.
+/// What the ad server answers with.
 /// </summary>
 public class CAScene
 {
 }
 
 /// <summary>
-/// One slot of AM: loads each ad type's scene from the ad server and tells how it went.
+/// One slot of AM: loads each ad type's scene and tells how it went.
 /// </summary>
 public class AMScene
 {
@@ -45,12 +45,15 @@ public class AMScene
     }
 
     /// <summary>
-    /// Asks the ad server for sceneID; the answer comes later, through that type's events.
+    /// Asks the ad server for sceneID; the answer comes later, through that type's events,
+    /// cleared first, as AM subscribes anew on each load.
     /// </summary>
     public void LoadAdNetowrkForScene(int sceneIndex, int sceneID, RequestedAdType requestedAdType)
     {
         bool interstitial = requestedAdType == RequestedAdType.InterstitialAd;
         sceneStates[(int)requestedAdType] = RequestState.Requesting;
+        (interstitial ? ref OnInterstitialFetchCompletedWithNewScene : ref OnRewardedFetchCompletedWithNewScene) = null;
+        (interstitial ? ref OnInterstitialFetchFailed : ref OnRewardedFetchFailed) = null;
 
         AdServer.FetchScene(sceneID, (CAScene newScene) =>
         {

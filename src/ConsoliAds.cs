@@ -9,7 +9,7 @@ public class ConsoliAds
     public static ConsoliAds Instance = new ConsoliAds();
 
     /// <summary>
-    /// The scenes loaded so far, by ad type and slot; written from worker threads.
+    /// By ad type and slot; written from worker threads.
     /// </summary>
     public ConcurrentDictionary<(RequestedAdType, int), CAScene> Scenes = new();
 

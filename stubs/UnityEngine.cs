@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which is not rebuilt here: only Debug.Log, written to standard output.
+// Stand-in for the Unity engine, which is not rebuilt here: only Debug.Log, to standard output.
 using System;
 
 namespace UnityEngine

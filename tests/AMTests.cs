@@ -19,6 +19,13 @@ public class AMTests
         am.LoadAdNetworkForScene(1, 2, RewardedVideoAd);
 
         Assert.True(SpinWait.SpinUntil(() => stored.GetValueOrDefault((InterstitialAd, 0)) == interstitial && stored.GetValueOrDefault((RewardedVideoAd, 1)) == rewarded, 5000));
+
+        var log = new System.IO.StringWriter();
+        System.Console.SetOut(log);
+        am.LoadAdNetworkForScene(0, 1, InterstitialAd);
+        am.LoadAdNetworkForScene(1, 404, RewardedVideoAd);
+        Thread.Sleep(500);
+        Assert.Equal(3, log.ToString().Split("\n").Length);
     }
 
     [Fact]
@@ -28,8 +35,6 @@ public class AMTests
         AMScene scene = new AMScene();
         int failedIndex = -1;
         bool completed = false;
-        scene.OnRewardedFetchCompletedWithNewScene += (type, index, newScene) => completed = true;
-        scene.OnRewardedFetchFailed += (type, index) => failedIndex = index;
 
         scene.LoadAdNetowrkForScene(7, 3, InterstitialAd);
         Assert.Equal(Requesting, scene.GetSceneState(InterstitialAd));
@@ -37,6 +42,8 @@ public class AMTests
         Assert.Equal(Idle, scene.GetSceneState(RewardedVideoAd));
 
         scene.LoadAdNetowrkForScene(7, 404, RewardedVideoAd);
+        scene.OnRewardedFetchCompletedWithNewScene += (type, index, newScene) => completed = true;
+        scene.OnRewardedFetchFailed += (type, index) => failedIndex = index;
         Assert.True(SpinWait.SpinUntil(() => failedIndex == 7, 5000));
         Assert.Equal(Failed, scene.GetSceneState(RewardedVideoAd));
         Assert.False(completed);
